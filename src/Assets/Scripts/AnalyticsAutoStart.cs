@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[RequireComponent(typeof(GoogleAnalytics))]
+public class AnalyticsAutoStart : MonoBehaviour {
+	
+	void Awake(){
+		GoogleAnalytics analytics = GetComponent<GoogleAnalytics> ();
+		analytics.LogEvent ("Awake","Awake");
+	}
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
