@@ -8,15 +8,15 @@ using System.Collections.Generic;
 [RequireComponent(typeof(Canvas))]
 public class PanelsController : MonoBehaviour {
 
-	private List<GameObject> panles;
+	private List<GameObject> panels;
 
 	[SerializeField]
 	private ErrorControlPanels errorControl;
 
 	void Start () {	
-		panles = new List<GameObject> (transform.childCount);
+		panels = new List<GameObject> (transform.childCount);
 		for (int i = 0; i < transform.childCount; i++) {
-			panles.Add(transform.GetChild(i).gameObject);
+			panels.Add(transform.GetChild(i).gameObject);
 		}
 	}
 
@@ -42,7 +42,7 @@ public class PanelsController : MonoBehaviour {
 	/// <param name="index">Index.</param>
 	/// <param name="state">If set to <c>true</c> state.</param>
 	public void ChangePanelActive(int index, bool state){
-		panles [index].SetActive (state);
+		panels [index].SetActive (state);
 	}
 
 	/// <summary>
