@@ -21,7 +21,7 @@ public class SignInTests {
 
 	[Fact]
 	public void HideAllErrorPanelsHidesThem () {
-		s.panels.showErorPanel ();
+		s.panels.showErrorPanel ();
 		s.panels.showServerBusyPanel ();
 		s.panels.hideAllErrorPanels ();
 		Assert.False (s.errors.activeSelf || s.error.activeSelf || s.busy.activeSelf);

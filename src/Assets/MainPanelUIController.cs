@@ -31,10 +31,10 @@ public class MainPanelUIController : MonoBehaviour {
 	/// <summary>
 	/// Confirm botton event
 	/// </summary>
-	public void onConfimClick (){
+	public void onConfirmClick (){
 		analytics.LogEvent (title,action );	
 		if (loginField != null && loginField.text.Length <= 2) {
-			GetComponentInParent <PanelsController>().showErorPanel();
+			GetComponentInParent <PanelsController>().showErrorPanel();
 		}else	{
 			GetComponentInParent <PanelsController>().OffPanel(0);
 			GetComponentInParent <PanelsController>().OnPanel(1);

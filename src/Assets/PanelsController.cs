@@ -48,7 +48,7 @@ public class PanelsController : MonoBehaviour {
 	/// <summary>
 	/// Shows the erorr panel.
 	/// </summary>
-	public void showErorPanel(){
+	public void showErrorPanel(){
 		if (!errorControl.gameObject.activeSelf) {
 			OnPanel(3);
 		}

@@ -15,6 +15,6 @@ public class MainPanelProxy : MonoBehaviour {
 	}
 	
 	public void AnimationEnd(){
-		transform.parent.GetComponent <MainPanelUIController>().onConfimClick();
+		transform.parent.GetComponent <MainPanelUIController>().onConfirmClick();
 	}
 }
