@@ -4,8 +4,7 @@ using UnityEngine;
 public class AnalyticsAutoStart : MonoBehaviour {
 	
 	void Awake(){
-		GoogleAnalytics analytics = GetComponent<GoogleAnalytics> ();
-		analytics.LogEvent ("Awake","Awake");
+		GetComponent<GoogleAnalytics> ().LogEvent ("Awake","Awake");
 	}
 
 	// Use this for initialization
